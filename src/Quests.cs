@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Quests : MonoBehaviour {
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class SC_Start : MScene {
+
+    [SerializeField] private bool isLevelsAvaliable;
+    [SerializeField] private bool isScoresAvaliable;
+
+    protected override void Awake()
+    {
+        // Keeps the MScene Awake running under the override.
+        base.Awake();
+    }
+    
+    public void BtnPlay_Click ()
+    {
+        
+    }
+
+    public override void OnBack_Click ()
+    {
+        
+    }
+}
