@@ -64,6 +64,6 @@ public class ScaleImg : MonoBehaviour {
 	}
 
 	public void Scale(){
-		
+		StartCoroutine (ScaleGo ());
 	}
 }
