@@ -475,7 +475,7 @@ public class TaskerController : MonoBehaviour
 						backFon [5].SetActive (false);
 						backFon [6].SetActive (false);
 						backFon [7].SetActive (false);
-						backFon [8].SetActive (false);
+						backFon [0].SetActive (false);
 						backFon [8].SetActive (true);
 						backFon [9].SetActive (true);
 						backFon [10].SetActive (true);
@@ -577,7 +577,7 @@ public class TaskerController : MonoBehaviour
 						backFon [5].SetActive (false);
 						backFon [6].SetActive (false);
 						backFon [7].SetActive (false);
-						backFon [8].SetActive (false);
+						backFon [0].SetActive (false);
 						backFon [8].SetActive (true);
 						backFon [9].SetActive (true);
 						backFon [10].SetActive (true);
@@ -680,7 +680,7 @@ public class TaskerController : MonoBehaviour
 						backFon [5].SetActive (false);
 						backFon [6].SetActive (false);
 						backFon [7].SetActive (false);
-						backFon [8].SetActive (false);
+						backFon [0].SetActive (false);
 						backFon [8].SetActive (true);
 						backFon [9].SetActive (true);
 						backFon [10].SetActive (true);
@@ -779,7 +779,7 @@ public class TaskerController : MonoBehaviour
 						backFon [5].SetActive (false);
 						backFon [6].SetActive (false);
 						backFon [7].SetActive (false);
-						backFon [8].SetActive (false);
+						backFon [0].SetActive (false);
 						backFon [8].SetActive (true);
 						backFon [9].SetActive (true);
 						backFon [10].SetActive (true);
@@ -878,7 +878,7 @@ public class TaskerController : MonoBehaviour
 						backFon [5].SetActive (false);
 						backFon [6].SetActive (false);
 						backFon [7].SetActive (false);
-						backFon [8].SetActive (false);
+						backFon [0].SetActive (false);
 						backFon [8].SetActive (true);
 						backFon [9].SetActive (true);
 						backFon [10].SetActive (true);
@@ -977,7 +977,7 @@ public class TaskerController : MonoBehaviour
 						backFon [5].SetActive (false);
 						backFon [6].SetActive (false);
 						backFon [7].SetActive (false);
-						backFon [8].SetActive (false);
+						backFon [0].SetActive (false);
 						backFon [8].SetActive (true);
 						backFon [9].SetActive (true);
 						backFon [10].SetActive (true);
@@ -1075,7 +1075,7 @@ public class TaskerController : MonoBehaviour
 						backFon [5].SetActive (false);
 						backFon [6].SetActive (false);
 						backFon [7].SetActive (false);
-						backFon [8].SetActive (false);
+						backFon [0].SetActive (false);
 						backFon [8].SetActive (true);
 						backFon [9].SetActive (true);
 						backFon [10].SetActive (true);
@@ -1173,7 +1173,7 @@ public class TaskerController : MonoBehaviour
 						backFon [5].SetActive (false);
 						backFon [6].SetActive (false);
 						backFon [7].SetActive (false);
-						backFon [8].SetActive (false);
+						backFon [0].SetActive (false);
 						backFon [8].SetActive (true);
 						backFon [9].SetActive (true);
 						backFon [10].SetActive (true);
@@ -1271,7 +1271,7 @@ public class TaskerController : MonoBehaviour
 						backFon [5].SetActive (false);
 						backFon [6].SetActive (false);
 						backFon [7].SetActive (false);
-						backFon [8].SetActive (false);
+						backFon [0].SetActive (false);
 						backFon [8].SetActive (true);
 						backFon [9].SetActive (true);
 						backFon [10].SetActive (true);
