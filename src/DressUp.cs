@@ -119,6 +119,7 @@ public class DressUp : MonoBehaviour {
 		if (numMask != -1) {		
 			OnlyMaskWhite();
 			maskActiv=false;
+			numMask=-1;
 		}
 
 		PlayerPrefs.SetInt ("eye", -1);
