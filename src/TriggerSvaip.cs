@@ -26,7 +26,7 @@ public class TriggerSvaip : MonoBehaviour {Collider2D coll2d;float startPos;bool
 				case 3: Sections.inst.SectionsOptions ();break;}
 		Invoke ("TimeDelay", 0.05f);}
 		void TimeDelay(){cld = false;}
-	void OnMouseDown () {}
-	void OnMouseUp () {drag = false;}
+	void OnMouseDown () {drag = true;startPos = Camera.main.ScreenToWorldPoint(Input.mousePosition).x;}
+	void OnMouseUp () {drag = false;if (!cld) {cld = true;SwitchSection ();}}
 
 }

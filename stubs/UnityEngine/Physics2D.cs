@@ -33,6 +33,7 @@ namespace UnityEngine
 	{
 		public Vector2 velocity;
 		public float gravityScale = 1;
+		public float drag;
 		public bool isKinematic;
 		public float mass = 1;
 	}
@@ -90,7 +91,7 @@ namespace UnityEngine
 				if (rb.destroyed || !rb.gameObject.InScene || !rb.gameObject.activeInHierarchy)
 					continue;
 				if (!rb.isKinematic)
-					rb.velocity += gravity * rb.gravityScale * dt;
+					rb.velocity = (rb.velocity + gravity * rb.gravityScale * dt) * (1 / (1 + rb.drag * dt));
 				if (rb.velocity.x == 0 && rb.velocity.y == 0)
 					continue;
 				rb.transform.position += (Vector3)(rb.velocity * dt);
