@@ -64,6 +64,9 @@ namespace UnityEngine
 			foreach (MonoBehaviour mb in wake)
 				if (mb && mb.gameObject.InScene && mb.gameObject.activeInHierarchy)
 					Awake (mb);
+			foreach (Animator a in Animator.all)
+				if (a.gameObject.InScene && a.gameObject.activeInHierarchy)
+					a.Shown ();
 		}
 
 		/// Clears everything: objects, time, input, PlayerPrefs, errors. Registered scenes stay.
@@ -278,6 +281,8 @@ namespace UnityEngine
 		{
 			if (!go.InScene)
 				return;
+			foreach (Animator a in go.GetComponentsInChildren<Animator> ())
+				a.Shown ();
 			foreach (MonoBehaviour mb in go.GetComponentsInChildren<MonoBehaviour> ())
 				if (!mb.awoken) {
 					if (building)
@@ -420,7 +425,10 @@ namespace UnityEngine
 				t.position = pos.Value;
 			if (rot.HasValue)
 				t.rotation = rot.Value;
-			if (copy.activeInHierarchy)
+			if (copy.activeInHierarchy && copy.InScene)
+				foreach (Animator a in copy.GetComponentsInChildren<Animator> ())
+					a.Shown ();
+			if (copy.activeInHierarchy && copy.InScene)
 				foreach (MonoBehaviour mb in copy.GetComponentsInChildren<MonoBehaviour> ())
 					if (building)
 						deferred.Add (mb);

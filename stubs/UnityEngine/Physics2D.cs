@@ -100,8 +100,8 @@ namespace UnityEngine
 					continue;
 				foreach (Collider2D other in live)
 					if (!other.isTrigger && !Related (other.transform, rb.transform) && Overlap (own.bounds, other.bounds)) {
-						// land on top of the solid collider
-						float push = other.bounds.max.y - own.bounds.min.y;
+						// rest on top of the solid collider, a hair inside it so that the contact holds
+						float push = other.bounds.max.y - own.bounds.min.y - 0.001f;
 						rb.transform.position += new Vector3 (0, push, 0);
 						rb.velocity = new Vector2 (rb.velocity.x, 0);
 					}

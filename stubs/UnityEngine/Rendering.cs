@@ -145,7 +145,8 @@ namespace UnityEngine
 	}
 
 	/// Holds its parameters; the clip events a scene gives it (AddClipEvent) send their method to the object once
-	/// their trigger or bool is set, after the clip's seconds, while the animator is enabled and active.
+	/// their trigger or bool is set (a null parameter: the clip that plays when the object is shown), after the
+	/// clip's seconds, while the animator is enabled and active.
 	public class Animator : Behaviour
 	{
 		internal static readonly List<Animator> all = new List<Animator> ();
@@ -202,6 +203,13 @@ namespace UnityEngine
 		public void SetInteger (string name, int value) { parameters [name] = value; }
 
 		public void ForceStateNormalizedTime (float t) { normalizedTime = t; }
+
+		/// The object was shown (scene load, activation, Instantiate): its entry clip starts again.
+		internal void Shown ()
+		{
+			pending.Clear ();
+			Fire (null);
+		}
 
 		void Fire (string parameter)
 		{
