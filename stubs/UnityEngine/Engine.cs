@@ -252,16 +252,8 @@ namespace UnityEngine
 
 		internal static void Added (Component c)
 		{
-			if (c is Animator a)
-				Animator.all.Add (a);
-			if (c is Collider2D col)
-				Physics2D.colliders.Add (col);
-			if (c is Rigidbody2D rb)
-				Physics2D.bodies.Add (rb);
-			if (!(c is MonoBehaviour mb))
-				return;
-			behaviours.Add (mb);
-			if (!c.gameObject.InScene)
+			Register (c);
+			if (!(c is MonoBehaviour mb) || !c.gameObject.InScene)
 				return;
 			if (building)
 				deferred.Add (mb);
@@ -464,11 +456,11 @@ namespace UnityEngine
 			// register components only once the tree and its fields exist
 			foreach (Component c in go.components)
 				if (!(c is Transform))
-					RegisterClone (c);
+					Register (c);
 			return go;
 		}
 
-		static void RegisterClone (Component c)
+		static void Register (Component c)
 		{
 			if (c is Animator a)
 				Animator.all.Add (a);
