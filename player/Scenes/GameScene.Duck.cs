@@ -229,7 +229,8 @@ public static partial class GameScene
 		Animator animatorBallon = DuckImg ("BallonIcon", -60, 450).gameObject.AddComponent<Animator> ();
 		Text numText = Ui ("ScaleNum", duckCanvas).AddComponent<Text> ();
 		numText.fontSize = 25;
-		numText.gameObject.AddComponent<ScaleNum> ();
+		// Nothing in the scripts calls ScaleNum.TextScale: the scene joins it to a tap on the number.
+		numText.gameObject.AddComponent<Button> ().onClick.AddListener (numText.gameObject.AddComponent<ScaleNum> ().TextScale);
 		Image star = DuckImg ("StarShine", 0, 250);
 		star.gameObject.AddComponent<StarRotation> ().starTransform = (RectTransform)star.transform;
 
