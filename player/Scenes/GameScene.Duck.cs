@@ -40,10 +40,7 @@ public static partial class GameScene
 	static void BuildDuck ()
 	{
 		// Cameras: the game view (orthographic, 10 units tall) and the catalogue's, off until Game.OpenMagazine.
-		mainCamera = Add<Camera> ("Main Camera");
-		mainCamera.transform.position = new Vector3 (0, 0, -10);
-		mainCamera.gameObject.tag = "MainCamera";
-		mainCamera.orthographicSize = 5;
+		mainCamera = StartScenes.MainCamera ();
 		magazineCamera = Add<Camera> ("MagazineCamera");
 		magazineCamera.transform.position = new Vector3 (30, 0, -10);
 		magazineCamera.enabled = false;
@@ -426,8 +423,7 @@ public static partial class GameScene
 
 	static Image DuckImg (string name, float x, float y)
 	{
-		Image i = Ui (name, duckCanvas).AddComponent<Image> ();
-		i.sprite = Spr (name);
+		Image i = Img (name, duckCanvas);
 		i.transform.localPosition = new Vector3 (x, y, 0);
 		return i;
 	}

@@ -18,13 +18,6 @@ public static partial class GameScene
 	public static TaskAnim taskAnim;
 	public static TaskerController taskerController;
 
-	static Image Img (string name, Transform parent)
-	{
-		Image i = Ui (name, parent).AddComponent<Image> ();
-		i.sprite = Spr (name);
-		return i;
-	}
-
 	static void BuildTasks ()
 	{
 		// The tutorial first: its Awake wipes the saves of an unfinished tutorial before TaskerController's Awake reads them.

@@ -54,12 +54,18 @@ public static class SceneKit
 		return r;
 	}
 
+	/// A UI Image showing a blank sprite of the same name.
+	public static Image Img (string name, Transform parent)
+	{
+		Image i = Ui (name, parent).AddComponent<Image> ();
+		i.sprite = Spr (name);
+		return i;
+	}
+
 	/// A UI Button with an Image, its click joined to onClick.
 	public static Button Btn (string name, Transform parent, UnityAction onClick)
 	{
-		GameObject go = Ui (name, parent);
-		go.AddComponent<Image> ().sprite = Spr (name);
-		Button b = go.AddComponent<Button> ();
+		Button b = Img (name, parent).gameObject.AddComponent<Button> ();
 		if (onClick != null)
 			b.onClick.AddListener (onClick);
 		return b;
