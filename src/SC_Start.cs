@@ -13,11 +13,11 @@ public class SC_Start : MScene {
     
     public void BtnPlay_Click ()
     {
-        
+        Application.LoadLevel("Game");
     }
 
     public override void OnBack_Click ()
     {
-        
+        Application.Quit();
     }
 }

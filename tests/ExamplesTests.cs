@@ -7,14 +7,6 @@ using Xunit;
 /// Jobs 26 to 30: the "Start" scene's SC_Start and the library pieces of the "Examples" scene.
 public class ExamplesTests
 {
-	/// SC_Start with its back-key handler counted, so the test can see Escape reach it.
-	class BackCounter : SC_Start
-	{
-		public int backs;
-
-		public override void OnBack_Click () { backs++; }
-	}
-
 	/// Runs the player's commands with standard output captured, and returns what was printed.
 	static string Printed (params string[] lines)
 	{
@@ -34,17 +26,11 @@ public class ExamplesTests
 		return s.Split (part).Length - 1;
 	}
 
-	// Job 26
+	// Job 26 and issue 14: Play loads "Game" at once, the back key quits, a press shrinks only an interactable button.
 	[Fact]
-	public void EscapeCallsOnBackAndPressShrinksOnlyAnInteractableButton ()
+	public void PlayLoadsGameEscapeQuitsAndPressShrinksOnlyAnInteractableButton ()
 	{
 		Play.Load ("Start");
-		BackCounter back = Play.Obj ("Canvas").AddComponent<BackCounter> ();
-		Play.Do ("wait 0.1");
-		Assert.Equal (0, back.backs);
-		Play.Do ("key Escape", "wait 0.1");
-		Assert.Equal (1, back.backs);
-
 		Transform play = Play.Obj ("BtnPlay").transform;
 		Play.Do ("press BtnPlay");
 		Assert.Equal (new Vector3 (0.85f, 0.85f, 1), play.localScale);
@@ -55,7 +41,17 @@ public class ExamplesTests
 		play.localScale = new Vector3 (2, 2, 1);
 		Play.Do ("press BtnPlay", "release");
 		Assert.Equal (new Vector3 (2, 2, 1), play.localScale);
+		Play.Get<Button> ("BtnPlay").interactable = true;
+
+		Play.Do ("wait 0.1");
+		Assert.False (Engine.QuitRequested);
+		Play.Do ("key Escape");
+		Assert.True (Engine.QuitRequested);
 		Assert.Equal ("Start", Engine.CurrentScene);
+
+		Play.Load ("Start");
+		Play.Do ("click BtnPlay");
+		Assert.Equal ("Game", Engine.CurrentScene);
 		Assert.Empty (Engine.Errors);
 	}
 
