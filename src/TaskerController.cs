@@ -273,12 +273,6 @@ public class TaskerController : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Set once a MinusPixelStart chain is past its opening one-second wait, so its chained steps
-	/// skip that wait; cleared when a chain ends.
-	/// </summary>
-	bool sp;
-
-	/// <summary>
 	/// Drives the page-swipe animation. Each page has a cover image whose fillAmount runs from 1
 	/// (covered) to 0 (open) at 2 per second, so a full swipe takes 0.5 s, about 30 frames at 60
 	/// fps. A forward swipe (openFon) empties taskerBackFon[page]; a backward swipe (closeFon)
@@ -4910,12 +4904,12 @@ public class TaskerController : MonoBehaviour
 
 	/// <summary>
 	/// Removes one pixelation step every 0.05 s, i times in all, by starting a fresh copy of itself
-	/// for each remaining step. The first copy of a chain waits an extra second because sp is still
-	/// false; later copies see sp set and skip that wait. Example: i = 10 takes about 1 + 10 × 0.05
+	/// for each remaining step. The first copy of a chain waits an extra second; the copies it
+	/// starts are passed sp true and skip that wait. Example: i = 10 takes about 1 + 10 × 0.05
 	/// = 1.5 s and lowers pixelize by 10. Swipes stay blocked through globalOpenFon until the last
 	/// step has run.
 	/// </summary>
-	IEnumerator MinusPixelStart (int i)
+	IEnumerator MinusPixelStart (int i, bool sp = false)
 	{
 		// The sound is only started when it is not already playing, so several chains started by
 		// one ChekTask call share one playback instead of restarting it.
@@ -4925,25 +4919,23 @@ public class TaskerController : MonoBehaviour
 		// Cleared before the first wait, so swipes are refused for the whole chain, including the
 		// opening second.
 		globalOpenFon = false;
-		// sp is only set after this wait. Chains started in the same frame by one ChekTask call
-		// therefore each wait the full second and then run side by side, each taking its own steps
-		// off pixelize.
+		// sp is true only for the chain's own later steps, which skip this wait. Chains started in
+		// the same frame by one ChekTask call therefore each wait the full second and then run side
+		// by side, each taking its own steps off pixelize.
 		if (!sp) {
 			yield return new WaitForSeconds (1f);
 		}
-		sp = true;
 		yield return new WaitForSeconds (0.05f);
 		pixel.pixelize = pixel.pixelize - 1;
 		i--;
 		// i counts the steps still owed, so callers must pass at least 1. Starting from 0 or
 		// below, i never equals 0 after the decrement and the chain does not end.
 		if (i != 0) {
-			StartCoroutine (MinusPixelStart (i));
+			StartCoroutine (MinusPixelStart (i, true));
 		} else {
 			// pixelize is stored only after the last step, so a chain cut short leaves the earlier
 			// value in PlayerPrefs for the next launch.
 			PlayerPrefs.SetInt ("pixel", pixel.pixelize);
-			sp = false;
 			// Moves the view one page past the number of finished missions and stores it. Example:
 			// numTask 3 gives page 4. With numTask 0 the page is left as it is, and a numTask
 			// above 9 matches no case.
@@ -5011,7 +5003,6 @@ public class TaskerController : MonoBehaviour
 		} else {
 			// Stored only after the last step, as in MinusPixelStart.
 			PlayerPrefs.SetInt ("pixel", pixel.pixelize);
-			sp = false;
 		}
 	}
 }

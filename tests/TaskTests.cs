@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// Jobs 12 (catalogue), 13 (tasks), 14 (tutorial) and issue 10 (the numTask 9 background rebuild), through the "Game" scene.
+/// Jobs 12 (catalogue), 13 (tasks), 14 (tutorial) issues 10 (the numTask 9 background rebuild) and 15 (chains counted together), through the "Game" scene.
 public class TaskTests
 {
 	static int Pixelize () { return Play.Get<SimplePixelizer> ("TaskPicture").pixelize; }
@@ -158,6 +158,28 @@ public class TaskTests
 		Assert.Equal (1, Pref ("page"));
 		Assert.False (Play.Obj ("TaskBack0").activeSelf);
 		Assert.True (Play.Obj ("TaskBack8").activeSelf && Play.Obj ("TaskBack9").activeSelf && Play.Obj ("TaskBack10").activeSelf);
+		Assert.Empty (Engine.Errors);
+	}
+
+	// Issue 15: the pirate's five items and mask 10 counted at once: all six chains end before MissionComplect.
+	[Fact]
+	public void ItemsAndMaskCountedTogetherEndBeforeTheNextTask ()
+	{
+		// The picks 1, 3, 2 put on mask 10.
+		Play.Game (("numTask", 3), ("page", 3), ("flyLock", 1), ("hat", 9), ("eye", 1), ("back", 20), ("wing", 20),
+			("tail", 1), ("colect", 3), ("colectionNum1", 1), ("colectionNum2", 3), ("colectionNum3", 2));
+		Play.Do ("click StartDressUp", "wait 0.9");
+		Assert.Equal (10, Pref ("mask"));
+		Assert.Equal (51, Pixelize ());
+		Play.Do ("wait 1.1");
+		Assert.Equal (1, Pixelize ());
+		Assert.Equal (1, Pref ("dragon"));
+		Play.Do ("wait 1");
+		Assert.Equal (4, Pref ("numTask"));
+		Assert.Equal (4, Pref ("page"));
+		Play.Do ("wait 2");
+		Assert.Equal (51, Pixelize ());
+		Assert.Equal (51, Pref ("pixel"));
 		Assert.Empty (Engine.Errors);
 	}
 
