@@ -60,6 +60,25 @@ public class Mutation : MonoBehaviour {
         sp.sortingLayerName = "main";
     }
 
+    void OnCollisionEnter2D (Collision2D coll) {
+        if (coll.gameObject.tag == "land") {
+            land = true;
+            anim.SetBool("life", false);
+        }
+    }
+    void OnCollisionStay2D (Collision2D coll) {
+        if (coll.gameObject.tag == "land") {
+            land = true;
+            anim.SetBool("life", false);
+        }
+    }
+    void OnCollisionExit2D (Collision2D coll) {
+        if (coll.gameObject.tag == "land") {
+            land = false;
+            anim.SetBool("life", true);
+        }
+    }
+
     private void OnTriggerEnter2D(Collider2D coll) {
         if ( coll.gameObject.name == "Mouth" && drag) {
             if (SecretContentController.inst.pewdsInt == 1) {

@@ -316,6 +316,26 @@ public class GameTests
 		Assert.Empty (Engine.Errors);
 	}
 
+	// Issue 16: a released mutation lands and crawls left; dragged off the land it stops until it lands again.
+	[Fact]
+	public void MutationLandsAndCrawls ()
+	{
+		Play.Game ();
+		InflateAndPop (5);
+		Run ("click Egg5(Clone)", "wait 3");
+		Transform mutation = Play.Obj ("mutation(Clone)").transform;
+		float x = mutation.position.x;
+		Run ("wait 2");
+		Assert.InRange (x - mutation.position.x, 0.95f, 1.05f);
+
+		Run ("press mutation(Clone)", "move 2 3", "wait 1");
+		Assert.Equal (2f, mutation.position.x, 1);
+		Run ("release", "wait 2");
+		Assert.InRange (mutation.position.y, -4.5f, -2f);
+		Assert.InRange (mutation.position.x, 1f, 1.95f);
+		Assert.Empty (Engine.Errors);
+	}
+
 	// ---- Job 19: droppings ----
 
 	[Fact]
