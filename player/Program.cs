@@ -136,7 +136,7 @@ public static class Commands
 	{
 		Button b = go.GetComponent<Button> ();
 		Image img = go.GetComponent<Image> ();
-		if (b != null && b.enabled && b.interactable && (img == null || img.raycastTarget)) {
+		if (b != null && b.enabled && b.interactable && (img == null || img.enabled && img.raycastTarget)) {
 			b.onClick.Invoke ();
 			Engine.Step (1);
 		} else {

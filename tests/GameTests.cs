@@ -112,7 +112,7 @@ public class GameTests
 	[Fact]
 	public void TapInflatesAndClickPops ()
 	{
-		Play.Game ();
+		Play.Game (("mask", 11));
 		Inflate ();
 		Game game = Play.Get<Game> ("Game");
 		Assert.True (game.inflated);
@@ -138,6 +138,8 @@ public class GameTests
 		Assert.InRange (Play.Obj ("duck").transform.position.x, -6f, -4f);
 		Run ("wait 2");
 		Assert.Equal (-0.25f, Play.Obj ("duck").transform.position.x, 3);
+		// Issue 18: the worn mask, beside the body, came back with it.
+		Assert.Equal (Play.Obj ("body").transform.position, Play.Obj ("MaskBody").transform.position);
 		Assert.False (game.move);
 		Assert.True (Play.Get<Button> ("Tap").interactable);
 		Assert.Empty (Engine.Errors);
@@ -186,6 +188,7 @@ public class GameTests
 		Assert.False (Play.Obj ("MusicProject").activeSelf);
 		Assert.Equal ("musicOff", Play.Get<Image> ("MusicButton").sprite.name);
 		Assert.Equal (1, Play.Pref ("musicOffOn"));
+		Assert.False (Play.Get<AudioSource> ("MusicProject").isPlaying);
 
 		// A later run (the tutorial finished, stepsTutor 5 saved) reads it again.
 		Run ("load Game");
@@ -196,6 +199,7 @@ public class GameTests
 		Assert.True (Play.Obj ("MusicProject").activeSelf);
 		Assert.Equal ("musicOn", Play.Get<Image> ("MusicButton").sprite.name);
 		Assert.Equal (0, Play.Pref ("musicOffOn"));
+		Assert.True (Play.Get<AudioSource> ("MusicProject").isPlaying);
 		Assert.True (Play.Get<AudioSource> ("buttonSnd").isPlaying);
 		Assert.Empty (Engine.Errors);
 	}
@@ -206,9 +210,10 @@ public class GameTests
 	public void TappedEggGivesBalloons ()
 	{
 		Play.Game ();
-		InflateAndPop (1);
-		Assert.NotNull (Play.Obj ("Egg1(Clone)"));
-		Run ("click Egg1(Clone)", "wait 0.3");
+		Inflate ();
+		RollEgg (1);
+		// Issue 18: the egg takes a click in the frame after the pop that made it.
+		Run ("key Space", "click Egg1(Clone)", "wait 0.3");
 		// The duck waits for the egg.
 		Assert.Equal (-6f, Play.Obj ("duck").transform.position.x, 3);
 		Run ("wait 0.3");
@@ -278,8 +283,10 @@ public class GameTests
 		Transform fly = Play.Obj ("fly(Clone)").transform;
 		Vector3 start = fly.position;
 
+		// The thread shortens: the spider rises straight up toward y 8.
 		Run ("wait 3");
-		Assert.Equal (hung, spider.position);
+		Assert.Equal (hung.x, spider.position.x);
+		Assert.InRange (spider.position.y, hung.y + 0.5f, 7.5f);
 		Assert.NotEqual (start, fly.position);
 		Assert.InRange (fly.position.x, -5f, 5f);
 		Assert.InRange (fly.position.y, -6f, 6f);

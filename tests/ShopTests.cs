@@ -146,7 +146,7 @@ public class ShopTests
 		Play.Game (("maney", 100));
 		OpenShop ();
 		Vector3 m = Pos ("Mouth");
-		Play.Do ("press ShopSpider", "move " + F (m.x) + " " + F (m.y), "wait 0.1", "release");
+		Play.Do ("press ShopSpider", "move " + F (m.x) + " " + F (m.y), "release");
 		List<float> pulse = new List<float> { Play.Obj ("Colect1").transform.localScale.x };
 		for (int i = 0; i < 25; i++) {
 			Play.Do ("wait 0.0167");
@@ -160,6 +160,7 @@ public class ShopTests
 		Assert.Equal (2, Play.Pref ("colectionNum1"));
 		// Lifted off the shelf on its way, it is paid for too.
 		Assert.Equal (85, Play.Pref ("maney"));
+		Assert.Null (Play.Obj ("spider(Clone)"));
 		Play.Do ("wait 0.2");
 		Assert.True (Shown ("Heart"));
 		Assert.Empty (Engine.Errors);

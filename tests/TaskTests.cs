@@ -204,6 +204,8 @@ public class TaskTests
 		Assert.True (Play.Obj ("HandTap").activeSelf);
 		Assert.False (Play.Obj ("ShopOpen").activeSelf);
 		Assert.False (Play.Get<Image> ("MagazineButton").enabled);
+		Play.Do ("click MagazineButton");
+		Assert.False (Play.Obj ("Magazine").activeSelf);
 
 		Pop ();
 		Assert.Equal (8, Pref ("maney"));

@@ -143,7 +143,7 @@ public static partial class GameScene
 		wormPrefab.AddComponent<Worm> ().worm = true;
 		bugPrefab = DuckCreature ("bug", "Bug", true);
 		bugPrefab.AddComponent<Worm> ().bug = true;
-		// The spider hangs on its thread (the joint has no physics here), so its body does not fall.
+		// The spider hangs on its thread: the joint, not gravity, holds its body.
 		spiderPrefab = DuckCreature ("spider", "Spider", true);
 		spiderPrefab.GetComponent<Rigidbody2D> ().isKinematic = true;
 		spiderPrefab.AddComponent<SpringJoint2D> ();

@@ -385,7 +385,8 @@ public static partial class GameScene
 		Place (dressUp.chestDress, duckChest);
 		hair.transform.SetParent (duckBody, false);
 		hair.transform.localPosition = new Vector3 (0.674f, 1.648f, 0);
-		// The mask lies over the body (MaskBody follows it only while inflating).
+		// The mask lies over the body, beside it under the same parent (MaskBody follows it only while inflating).
+		maskBody.transform.SetParent (duckBody.parent, false);
 		maskBody.transform.position = duckBody.position;
 		dressUp.eye = duckEye.GetComponent<SpriteRenderer> ();
 		dressUp.tailsp = duckTail.GetComponent<SpriteRenderer> ();

@@ -24,7 +24,8 @@ namespace UnityEngine
 		static readonly List<MonoBehaviour> deferred = new List<MonoBehaviour> ();
 		static string pendingLoad;
 		static AsyncOperation pendingAsync;
-		static GameObject pressed;
+		static GameObject pressed, pressNext;
+		static bool releaseNext;
 
 		/// Messages of exceptions thrown by the scripts (logged, as Unity does, and the frame goes on).
 		public static readonly List<string> Errors = new List<string> ();
@@ -85,7 +86,8 @@ namespace UnityEngine
 			Errors.Clear ();
 			pendingLoad = null;
 			pendingAsync = null;
-			pressed = null;
+			pressed = pressNext = null;
+			releaseNext = false;
 			QuitRequested = false;
 			CurrentScene = null;
 			FrameCount = 0;
@@ -139,6 +141,11 @@ namespace UnityEngine
 			nextFrame = new List<Action> ();
 			foreach (Action a in now)
 				Guard (a);
+			foreach (MonoBehaviour mb in Live ())
+				if (!mb.started) {
+					mb.started = true;
+					Call (mb, "Start", null);
+				}
 			while (Time.fixedTime + Time.fixedDeltaTime <= Time.time + 1e-5f) {
 				Time.fixedTime += Time.fixedDeltaTime;
 				Time.inFixed = true;
@@ -148,11 +155,7 @@ namespace UnityEngine
 				Physics2D.Step (Time.fixedDeltaTime);
 				Time.inFixed = false;
 			}
-			foreach (MonoBehaviour mb in Live ())
-				if (!mb.started) {
-					mb.started = true;
-					Call (mb, "Start", null);
-				}
+			Pointer ();
 			foreach (MonoBehaviour mb in Live ())
 				if (mb.started)
 					Call (mb, "Update", null);
@@ -499,34 +502,47 @@ namespace UnityEngine
 
 		// ---- Pointer ----
 
-		/// The pointer goes down over target: OnMouseDown to it, and its EventTrigger's pointer down.
+		/// The pointer goes down over target; OnMouseDown and its EventTrigger's pointer down reach it in the next frame.
 		public static void PointerDown (GameObject target)
 		{
-			pressed = target;
+			pressNext = target;
 			Collider2D col = target.GetComponent<Collider2D> ();
 			Vector3 at = col != null ? (Vector3)col.bounds.center : target.transform.position;
 			Input.Press (WorldToScreen (at));
-			Send (target, "OnMouseDown", null);
-			UnityEngine.UI.EventTrigger et = target.GetComponent<UnityEngine.UI.EventTrigger> ();
-			if (et != null)
-				Guard (() => et.pointerDown.Invoke ());
 		}
 
 		/// The held pointer moves to a world position.
 		public static void PointerMove (Vector3 world) { Input.mousePosition = WorldToScreen (world); }
 
-		/// The pointer goes up: OnMouseUp to the object pressed, and its EventTrigger's pointer up.
+		/// The pointer goes up; OnMouseUp and its EventTrigger's pointer up reach the object pressed in the next frame.
 		public static void PointerUp ()
 		{
 			Input.Release ();
+			releaseNext = true;
+		}
+
+		/// The frame's input, after the fixed steps and before Update, as in Unity: the press, then the release.
+		static void Pointer ()
+		{
+			if (pressNext != null) {
+				pressed = pressNext;
+				pressNext = null;
+				Send (pressed, "OnMouseDown", null);
+				UnityEngine.UI.EventTrigger et = pressed.GetComponent<UnityEngine.UI.EventTrigger> ();
+				if (et != null)
+					Guard (() => et.pointerDown.Invoke ());
+			}
+			if (!releaseNext)
+				return;
+			releaseNext = false;
 			GameObject target = pressed;
 			pressed = null;
 			if (target == null)
 				return;
 			Send (target, "OnMouseUp", null);
-			UnityEngine.UI.EventTrigger et = target.GetComponent<UnityEngine.UI.EventTrigger> ();
-			if (et != null)
-				Guard (() => et.pointerUp.Invoke ());
+			UnityEngine.UI.EventTrigger up = target.GetComponent<UnityEngine.UI.EventTrigger> ();
+			if (up != null)
+				Guard (() => up.pointerUp.Invoke ());
 		}
 
 		public static void Key (KeyCode k, bool down) { Input.SetKey (k, down); }

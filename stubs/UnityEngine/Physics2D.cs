@@ -1,5 +1,5 @@
-// Stand-in for Unity's 2D physics: box colliders, falling bodies that stop on solid colliders, and each fixed
-// step's trigger and collision messages. No rotation, no forces beyond gravity.
+// Stand-in for Unity's 2D physics: box colliders, falling bodies that stop on solid colliders, spring joints that
+// hold their body at their distance, and each fixed step's trigger and collision messages. No rotation, no forces beyond gravity.
 using System;
 using System.Collections.Generic;
 
@@ -44,6 +44,15 @@ namespace UnityEngine
 		public Vector2 anchor, connectedAnchor;
 		public float distance = 1, frequency = 1, dampingRatio;
 		public bool autoConfigureDistance = true;
+
+		/// Keeps the body at distance from connectedAnchor (a world point: no connectedBody here), on the line through it.
+		internal void Hold ()
+		{
+			Vector2 d = (Vector2)transform.position - connectedAnchor;
+			if (d.magnitude > 0)
+				d = d * (distance / d.magnitude);
+			transform.position = new Vector3 (connectedAnchor.x + d.x, connectedAnchor.y + d.y, transform.position.z);
+		}
 	}
 
 	public class Collision2D
@@ -92,6 +101,9 @@ namespace UnityEngine
 					continue;
 				if (!rb.isKinematic)
 					rb.velocity = (rb.velocity + gravity * rb.gravityScale * dt) * (1 / (1 + rb.drag * dt));
+				SpringJoint2D joint = rb.GetComponent<SpringJoint2D> ();
+				if (joint != null && joint.enabled)
+					joint.Hold ();
 				if (rb.velocity.x == 0 && rb.velocity.y == 0)
 					continue;
 				rb.transform.position += (Vector3)(rb.velocity * dt);

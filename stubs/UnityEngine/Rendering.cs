@@ -104,10 +104,13 @@ namespace UnityEngine
 		public bool loop, mute, playOnAwake;
 		public float volume = 1;
 
-		public bool isPlaying { get; private set; }
+		bool playing;
 
-		public void Play () { isPlaying = true; }
-		public void Stop () { isPlaying = false; }
+		/// A source stops playing while its object is inactive.
+		public bool isPlaying { get { return playing && gameObject.activeInHierarchy; } }
+
+		public void Play () { playing = true; }
+		public void Stop () { playing = false; }
 		public void PlayOneShot (AudioClip c) { }
 	}
 
