@@ -152,7 +152,7 @@ public static class Commands
 	{
 		const int frames = 6;
 		Camera cam = Camera.main;
-		Vector3 from = cam != null ? cam.ScreenToWorldPoint (Input.mousePosition) : p;
+		Vector3 from = cam != null ? cam.ScreenToWorldPoint (Input.mousePosition) : Input.mousePosition;
 		from.z = 0;
 		for (int i = 1; i <= frames; i++) {
 			Engine.PointerMove (from + (p - from) * ((float)i / frames));

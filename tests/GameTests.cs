@@ -544,7 +544,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void ButtonsShrinkSlideInAndSliderMirrors ()
+	public void ButtonsShrinkAndSlideIn ()
 	{
 		Play.Game (("bActiv", 1));
 		Transform open = Play.Obj ("ShopOpen").transform;
@@ -557,18 +557,6 @@ public class GameTests
 		Run ("wait 1");
 		Assert.InRange (((RectTransform)Play.Obj ("BackBunny2").transform).anchoredPosition.x, -33f, -31f);
 		Assert.InRange (((RectTransform)Play.Obj ("BackBunny").transform).anchoredPosition.x, 31f, 33f);
-
-		// Held, the slider drives the scrollbar; released, the scrollbar drives the slider.
-		Slider slider = Play.Get<Slider> ("SliderMirror");
-		Scrollbar bar = Play.Get<Scrollbar> ("SectionsScrollbar");
-		Run ("press ColForSlider");
-		slider.value = 0.7f;
-		Run ("wait 0.1");
-		Assert.Equal (0.7f, bar.value, 3);
-		Run ("release");
-		bar.value = 0.2f;
-		Run ("wait 0.1");
-		Assert.Equal (0.2f, slider.value, 3);
 
 		// No press feedback while the duck waits to be popped.
 		Inflate ();

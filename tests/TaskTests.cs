@@ -30,7 +30,7 @@ public class TaskTests
 		Assert.Equal (1f, Play.Get<Image> ("Content0Pick0").color.a);
 		Assert.False (Play.Obj ("Content1Costume").activeSelf);
 		Assert.Equal (0.3f, Play.Get<Image> ("Content1Pick0").color.a, 3);
-		// Row 0 is near the Magazine, row 4 (page 55) 7 units away: its picks are hidden.
+		// Row 0 is near the Magazine, row 4 (page 55) 20 units away: its picks are hidden.
 		Assert.True (Play.Obj ("Content1Pick0").activeSelf);
 		Assert.False (Play.Obj ("Content55Pick0").activeSelf);
 
@@ -59,6 +59,56 @@ public class TaskTests
 		Assert.True (Play.Obj ("MagazineRow5").activeSelf);
 		Assert.Equal (flyRows, Play.Obj ("MagazineRow6").activeSelf);
 		Assert.Equal (dragonRows, Play.Obj ("MagazineRow14").activeSelf);
+		Assert.Empty (Engine.Errors);
+	}
+
+	// Issue 17: a drag on the catalogue scrolls it, the scrollbar and the slider follow; a new food unlocked brings it
+	// back to the top.
+	[Fact]
+	public void CatalogueScrollsWithADragAndAnUnlockBringsItToTheTop ()
+	{
+		Play.Game (("hat", 3), ("back", 7), ("wing", 5), ("glasses", 0), ("colect", 3), ("colectionNum1", 2));
+		Play.Do ("click MagazineButton", "wait 1.2");
+		Scrollbar bar = Play.Get<Scrollbar> ("MagazineScrollbar");
+		Assert.Equal (1f, bar.value);
+		Assert.False (Play.Obj ("Content55Pick0").activeSelf);
+		// Page 0 is at (26, 2.2); row 4, with page 55, 20.2 units below it.
+		Play.Do ("press Content0", "move 26 22.4");
+		Assert.True (Play.Obj ("Content55Pick0").activeSelf);
+		Assert.False (Play.Obj ("Content0Pick0").activeSelf);
+		Play.Do ("release", "wait 0.1");
+		Assert.Equal (1 - 2020 / 2400f, bar.value, 3);
+		Assert.Equal (bar.value, Play.Get<Slider> ("SliderMirror").value, 3);
+		Play.Do ("press Content0", "move 26 40", "release");
+		Assert.Equal (0f, bar.value);
+
+		Play.Do ("click MagazineButton", "wait 2", "click StartDressUp", "wait 3");
+		Assert.Equal (1, Pref ("flyLock"));
+		Play.Do ("click MagazineButton", "wait 1.2");
+		Assert.Equal (1f, bar.value);
+		Assert.Equal (0f, Play.Obj ("MagazineContent").transform.localPosition.y);
+		Assert.Empty (Engine.Errors);
+	}
+
+	// Issue 17: the slider's handle, pressed and moved, scrolls the list; released, the slider follows the scrollbar.
+	[Fact]
+	public void CatalogueSliderHandleScrollsTheList ()
+	{
+		Play.Game ();
+		Play.Do ("click MagazineButton", "wait 1.2");
+		Slider slider = Play.Get<Slider> ("SliderMirror");
+		Scrollbar bar = Play.Get<Scrollbar> ("MagazineScrollbar");
+		Assert.Equal (1f, slider.value);
+		// The slider is 9 units long: its handle moved 4.5 units down takes it to 0.5.
+		Play.Do ("press ColForSlider", "move 34.7 -4.5");
+		Assert.Equal (0.5f, slider.value, 3);
+		Assert.Equal (0.5f, bar.value, 3);
+		Assert.Equal (1200f, Play.Obj ("MagazineContent").transform.localPosition.y, 1);
+		Play.Do ("release");
+		bar.value = 0.2f;
+		Play.Do ("wait 0.1");
+		Assert.Equal (0.2f, slider.value, 3);
+		Assert.Equal (1920f, Play.Obj ("MagazineContent").transform.localPosition.y, 1);
 		Assert.Empty (Engine.Errors);
 	}
 

@@ -183,19 +183,6 @@ public static partial class GameScene
 		SceneKit.Box (swipe, 560, 100, true);
 		TriggerSvaip ts = swipe.AddComponent<TriggerSvaip> ();
 		ts.foodSection = swipeBody;
-
-		// The slider that mirrors the sections' scrollbar; its handle collider switches the direction.
-		GameObject bar = SceneKit.Ui ("SectionsScrollbar", panel);
-		bar.transform.localPosition = new Vector3 (0, -90, 0);
-		Scrollbar scrollbar = bar.AddComponent<Scrollbar> ();
-		GameObject sliderGo = SceneKit.Ui ("SliderMirror", panel);
-		sliderGo.transform.localPosition = new Vector3 (0, -90, 0);
-		sliderGo.AddComponent<Slider> ();
-		SliderMirror mirror = sliderGo.AddComponent<SliderMirror> ();
-		mirror.scrBar = scrollbar;
-		GameObject handle = SceneKit.Ui ("ColForSlider", sliderGo.transform);
-		SceneKit.Box (handle, 50, 30, true);
-		handle.AddComponent<ColForSlider> ().sm = mirror;
 	}
 
 	static Button Tab (string name, Transform panel, int n, UnityEngine.Events.UnityAction click, out Image off, out Image on)

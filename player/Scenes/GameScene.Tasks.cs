@@ -50,10 +50,27 @@ public static partial class GameScene
 		magazineAnim = magazineObj.AddComponent<Animator> ();
 		magazineController = magazineObj.AddComponent<MagazineController> ();
 		MagazineController m = magazineController;
-		GameObject content = Ui ("MagazineContent", magazineObj.transform);
+		// The scroll view, 10 units (1000 canvas units) tall, over the content; MagazineController's offsetMin is how far
+		// the content reaches below it. Rows of five pages, 560 canvas units apart.
+		GameObject view = Ui ("MagazineView", magazineObj.transform);
+		view.transform.localScale = new Vector3 (0.01f, 0.01f, 1);
+		ScrollRect scroll = view.AddComponent<ScrollRect> ();
+		scroll.horizontal = false;
+		GameObject content = Ui ("MagazineContent", view.transform);
 		content.AddComponent<ContentPosition> ();
-		m.contentRect = (RectTransform)content.transform;
-		m.scBar = Ui ("MagazineScrollbar", magazineObj.transform).AddComponent<Scrollbar> ();
+		m.contentRect = scroll.content = (RectTransform)content.transform;
+		m.scBar = scroll.verticalScrollbar = Ui ("MagazineScrollbar", magazineObj.transform).AddComponent<Scrollbar> ();
+		m.scBar.transform.localPosition = new Vector3 (4.7f, 0, 0);
+		// The slider beside the scrollbar mirrors it; its handle collider switches the direction.
+		GameObject sliderGo = Ui ("SliderMirror", magazineObj.transform);
+		sliderGo.transform.localPosition = new Vector3 (4.7f, 0, 0);
+		((RectTransform)sliderGo.transform).sizeDelta = new Vector2 (0.5f, 9);
+		sliderGo.AddComponent<Slider> ().direction = Slider.Direction.BottomToTop;
+		SliderMirror mirror = sliderGo.AddComponent<SliderMirror> ();
+		mirror.scrBar = m.scBar;
+		GameObject handle = Ui ("ColForSlider", sliderGo.transform);
+		Box (handle, 0.5f, 0.5f, true);
+		handle.AddComponent<ColForSlider> ().sm = mirror;
 
 		// Page num1*25 + num2*5 + num3 is the costume of the three picks (ShopController.StartDressUp). Rows of five:
 		// first the 27 pages of worm, bug and spider picks, then the 37 that need the fly (shown with the fly), then
@@ -70,12 +87,12 @@ public static partial class GameScene
 		for (int g = 0; g < 3; g++) {
 			for (int k = 0; k < groups [g].Count; k += 5, row++) {
 				GameObject r = Ui ("MagazineRow" + row, content.transform);
-				r.transform.localPosition = new Vector3 (0, 3 - row * 2.5f, 0);
+				r.transform.localPosition = new Vector3 (0, 220 - row * 560, 0);
 				for (int c = 0; c < 5 && k + c < groups [g].Count; c++) {
 					int i = groups [g] [k + c];
 					// The page's name is its saved unlock key.
 					GameObject page = Ui ("Content" + i, r.transform);
-					page.transform.localPosition = new Vector3 (-4 + c * 2, 0, 0);
+					page.transform.localPosition = new Vector3 (-400 + c * 200, 0, 0);
 					ContentMagazineController p = page.AddComponent<ContentMagazineController> ();
 					p.content = new GameObject[3];
 					for (int s = 0; s < 3; s++)

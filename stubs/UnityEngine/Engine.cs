@@ -545,6 +545,18 @@ namespace UnityEngine
 				Guard (() => up.pointerUp.Invoke ());
 		}
 
+		/// While the pointer is held on root or one of its children: true, with the pointer's world position (a drag).
+		internal static bool DragOn (Transform root, out Vector3 world)
+		{
+			Camera cam = Camera.main;
+			world = cam != null ? cam.ScreenToWorldPoint (Input.mousePosition) : Input.mousePosition;
+			world.z = 0;
+			for (Transform t = pressed != null && Input.GetMouseButton (0) ? pressed.transform : null; t != null; t = t.parent)
+				if (t == root)
+					return true;
+			return false;
+		}
+
 		public static void Key (KeyCode k, bool down) { Input.SetKey (k, down); }
 
 		static Vector3 WorldToScreen (Vector3 w)

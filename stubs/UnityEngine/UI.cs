@@ -56,7 +56,7 @@ namespace UnityEngine.UI
 		public int fontSize = 14;
 	}
 
-	public class Selectable : Behaviour
+	public class Selectable : MonoBehaviour
 	{
 		public bool interactable = true;
 	}
@@ -70,9 +70,23 @@ namespace UnityEngine.UI
 
 	public class Slider : Selectable
 	{
+		public enum Direction { LeftToRight, BottomToTop }
+
+		public Direction direction;
 		public float minValue, maxValue = 1;
 		float v;
+		readonly PointerDrag drag = new PointerDrag ();
+
 		public float value { get { return v; } set { v = Mathf.Clamp (value, minValue, maxValue); } }
+
+		/// Pressed on itself or a child, it takes the pointer's drag along its length (its sizeDelta, scaled).
+		void Update ()
+		{
+			Vector3 d = drag.Delta (transform), s = transform.lossyScale;
+			Vector2 size = ((RectTransform)transform).sizeDelta;
+			if (d.x != 0 || d.y != 0)
+				value += (direction == Direction.BottomToTop ? d.y / (size.y * s.y) : d.x / (size.x * s.x)) * (maxValue - minValue);
+		}
 	}
 
 	public class Scrollbar : Selectable
@@ -82,12 +96,57 @@ namespace UnityEngine.UI
 		public float value { get { return v; } set { v = Mathf.Clamp01 (value); } }
 	}
 
-	public class ScrollRect : Behaviour
+	/// Its content reaches past the view by the content's offsetMax - offsetMin (in the content's parent's units); a
+	/// drag that starts on it or its content moves the content within that, and its scrollbars follow and lead.
+	public class ScrollRect : MonoBehaviour
 	{
 		public RectTransform content;
 		public bool horizontal = true, vertical = true;
-		public Vector2 velocity;
-		public float horizontalNormalizedPosition, verticalNormalizedPosition;
+		public Scrollbar horizontalScrollbar, verticalScrollbar;
+		readonly PointerDrag drag = new PointerDrag ();
+		float shownH = -1, shownV = -1;
+
+		void LateUpdate ()
+		{
+			if (content == null)
+				return;
+			Vector3 d = drag.Delta (transform), s = content.parent.lossyScale, p = content.localPosition;
+			Vector2 range = content.offsetMax - content.offsetMin;
+			p.x = Scroll (horizontal, p.x, d.x / s.x, range.x, horizontalScrollbar, ref shownH, false);
+			p.y = Scroll (vertical, p.y, d.y / s.y, range.y, verticalScrollbar, ref shownV, true);
+			content.localPosition = p;
+		}
+
+		/// One axis: at 0 the content shows its top (value 1) or its left (value 0); it moves up or left as far as range.
+		/// A drag moves it; else a scrollbar value that a script set moves it there; the scrollbar then shows where it is.
+		static float Scroll (bool allowed, float pos, float delta, float range, Scrollbar bar, ref float shown, bool up)
+		{
+			if (range <= 0)
+				return pos;
+			if (allowed && delta != 0)
+				pos = up ? Mathf.Clamp (pos + delta, 0, range) : Mathf.Clamp (pos + delta, -range, 0);
+			else if (bar != null && bar.value != shown)
+				pos = up ? (1 - bar.value) * range : -bar.value * range;
+			if (bar != null)
+				shown = bar.value = up ? 1 - pos / range : -pos / range;
+			return pos;
+		}
+	}
+
+	/// The pointer's world movement since the last frame while it is held on root or one of its children, else zero.
+	internal class PointerDrag
+	{
+		bool held;
+		Vector3 last;
+
+		internal Vector3 Delta (Transform root)
+		{
+			bool was = held;
+			held = Engine.DragOn (root, out Vector3 now);
+			Vector3 d = held && was ? now - last : Vector3.zero;
+			last = now;
+			return d;
+		}
 	}
 
 	/// Press and release handlers joined to an object (the scene's EventTrigger entries for pointer down and up).
