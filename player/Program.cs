@@ -151,9 +151,7 @@ public static class Commands
 	static void Move (Vector3 p)
 	{
 		const int frames = 6;
-		Camera cam = Camera.main;
-		Vector3 from = cam != null ? cam.ScreenToWorldPoint (Input.mousePosition) : Input.mousePosition;
-		from.z = 0;
+		Vector3 from = Engine.PointerWorld;
 		for (int i = 1; i <= frames; i++) {
 			Engine.PointerMove (from + (p - from) * ((float)i / frames));
 			Engine.Step (1);

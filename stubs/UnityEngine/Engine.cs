@@ -527,30 +527,30 @@ namespace UnityEngine
 			if (pressNext != null) {
 				pressed = pressNext;
 				pressNext = null;
-				Send (pressed, "OnMouseDown", null);
-				UnityEngine.UI.EventTrigger et = pressed.GetComponent<UnityEngine.UI.EventTrigger> ();
-				if (et != null)
-					Guard (() => et.pointerDown.Invoke ());
+				PointerMessage (pressed, true);
 			}
 			if (!releaseNext)
 				return;
 			releaseNext = false;
 			GameObject target = pressed;
 			pressed = null;
-			if (target == null)
-				return;
-			Send (target, "OnMouseUp", null);
-			UnityEngine.UI.EventTrigger up = target.GetComponent<UnityEngine.UI.EventTrigger> ();
-			if (up != null)
-				Guard (() => up.pointerUp.Invoke ());
+			if (target != null)
+				PointerMessage (target, false);
+		}
+
+		/// OnMouseDown or OnMouseUp to go, and its EventTrigger's pointer down or up.
+		static void PointerMessage (GameObject go, bool down)
+		{
+			Send (go, down ? "OnMouseDown" : "OnMouseUp", null);
+			UnityEngine.UI.EventTrigger et = go.GetComponent<UnityEngine.UI.EventTrigger> ();
+			if (et != null)
+				Guard (() => (down ? et.pointerDown : et.pointerUp).Invoke ());
 		}
 
 		/// While the pointer is held on root or one of its children: true, with the pointer's world position (a drag).
 		internal static bool DragOn (Transform root, out Vector3 world)
 		{
-			Camera cam = Camera.main;
-			world = cam != null ? cam.ScreenToWorldPoint (Input.mousePosition) : Input.mousePosition;
-			world.z = 0;
+			world = PointerWorld;
 			for (Transform t = pressed != null && Input.GetMouseButton (0) ? pressed.transform : null; t != null; t = t.parent)
 				if (t == root)
 					return true;
@@ -558,6 +558,15 @@ namespace UnityEngine
 		}
 
 		public static void Key (KeyCode k, bool down) { Input.SetKey (k, down); }
+
+		/// The pointer's world position (its screen position when there is no main camera, as WorldToScreen gives it).
+		public static Vector3 PointerWorld {
+			get {
+				Camera cam = Camera.main;
+				Vector3 w = cam != null ? cam.ScreenToWorldPoint (Input.mousePosition) : Input.mousePosition;
+				return new Vector3 (w.x, w.y, 0);
+			}
+		}
 
 		static Vector3 WorldToScreen (Vector3 w)
 		{

@@ -96,40 +96,33 @@ namespace UnityEngine.UI
 		public float value { get { return v; } set { v = Mathf.Clamp01 (value); } }
 	}
 
-	/// Its content reaches past the view by the content's offsetMax - offsetMin (in the content's parent's units); a
-	/// drag that starts on it or its content moves the content within that, and its scrollbars follow and lead.
+	/// Scrolls up and down only (no scene scrolls sideways). Its content reaches below the view by the content's
+	/// offsetMax.y - offsetMin.y (in the content's parent's units): at 0 it shows its top (scrollbar value 1), and it
+	/// moves up as far as that. A drag that starts on it or its content moves it; else a scrollbar value that a script
+	/// set moves it there; the scrollbar then shows where it is.
 	public class ScrollRect : MonoBehaviour
 	{
 		public RectTransform content;
 		public bool horizontal = true, vertical = true;
-		public Scrollbar horizontalScrollbar, verticalScrollbar;
+		public Scrollbar verticalScrollbar;
 		readonly PointerDrag drag = new PointerDrag ();
-		float shownH = -1, shownV = -1;
+		float shown = -1;
 
 		void LateUpdate ()
 		{
 			if (content == null)
 				return;
-			Vector3 d = drag.Delta (transform), s = content.parent.lossyScale, p = content.localPosition;
-			Vector2 range = content.offsetMax - content.offsetMin;
-			p.x = Scroll (horizontal, p.x, d.x / s.x, range.x, horizontalScrollbar, ref shownH, false);
-			p.y = Scroll (vertical, p.y, d.y / s.y, range.y, verticalScrollbar, ref shownV, true);
-			content.localPosition = p;
-		}
-
-		/// One axis: at 0 the content shows its top (value 1) or its left (value 0); it moves up or left as far as range.
-		/// A drag moves it; else a scrollbar value that a script set moves it there; the scrollbar then shows where it is.
-		static float Scroll (bool allowed, float pos, float delta, float range, Scrollbar bar, ref float shown, bool up)
-		{
+			float delta = drag.Delta (transform).y / content.parent.lossyScale.y, range = content.offsetMax.y - content.offsetMin.y;
 			if (range <= 0)
-				return pos;
-			if (allowed && delta != 0)
-				pos = up ? Mathf.Clamp (pos + delta, 0, range) : Mathf.Clamp (pos + delta, -range, 0);
-			else if (bar != null && bar.value != shown)
-				pos = up ? (1 - bar.value) * range : -bar.value * range;
-			if (bar != null)
-				shown = bar.value = up ? 1 - pos / range : -pos / range;
-			return pos;
+				return;
+			Vector3 p = content.localPosition;
+			if (vertical && delta != 0)
+				p.y = Mathf.Clamp (p.y + delta, 0, range);
+			else if (verticalScrollbar != null && verticalScrollbar.value != shown)
+				p.y = (1 - verticalScrollbar.value) * range;
+			content.localPosition = p;
+			if (verticalScrollbar != null)
+				shown = verticalScrollbar.value = 1 - p.y / range;
 		}
 	}
 
