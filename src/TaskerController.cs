@@ -1502,8 +1502,8 @@ public class TaskerController : MonoBehaviour
 	/// It advances numTask by one, jumps the view to that index, resets pixelation to 51 for the
 	/// next character and gives the new mission's canvas the main camera. Example: numTask 2
 	/// becomes 3, page becomes 3 and backCanvas[2] gets camMain. backCanvas must hold at least
-	/// numTask entries. Each call that counts every item schedules one run, and each run advances
-	/// numTask by one.
+	/// numTask entries. A call that counts every item schedules one run unless one is already
+	/// pending, and each run advances numTask by one.
 	/// </summary>
 	void MissionComplect ()
 	{
@@ -1667,7 +1667,7 @@ public class TaskerController : MonoBehaviour
 		}
 		// All five items counted: the first food is unlocked and saved as "flyLock", the shop is
 		// resized, and after two seconds pop-up panel 0 opens and the mission completes.
-		if (uspeh == 5) {
+		if (uspeh == 5 && !IsInvoking ("MissionComplect")) {
 			fly = 1;
 			PlayerPrefs.SetInt ("flyLock", fly);
 			lockFood [0].SetActive (false);
@@ -1848,7 +1848,7 @@ public class TaskerController : MonoBehaviour
 		}
 		// Five counted items complete the mission; unlike the bunny and the pirate, no food or
 		// pop-up is tied to it.
-		if (uspeh == 5) {
+		if (uspeh == 5 && !IsInvoking ("MissionComplect")) {
 			Invoke ("MissionComplect", 2f);
 		}
 	}
@@ -2036,7 +2036,7 @@ public class TaskerController : MonoBehaviour
 				PlayerPrefs.SetInt ("n4", 0);
 			}
 		}
-		if (uspeh == 5) {
+		if (uspeh == 5 && !IsInvoking ("MissionComplect")) {
 			Invoke ("MissionComplect", 2f);
 		}
 	}
@@ -2300,7 +2300,7 @@ public class TaskerController : MonoBehaviour
 		}
 		// Six counted items unlock the second food, saved as "dragon". Awake only clears this lock
 		// when "flyLock" is set as well.
-		if (uspeh == 6) {
+		if (uspeh == 6 && !IsInvoking ("MissionComplect")) {
 			dragon = 1;
 			PlayerPrefs.SetInt ("dragon", dragon);
 			lockFood [1].SetActive (false);
@@ -2615,7 +2615,7 @@ public class TaskerController : MonoBehaviour
 		}
 		// The threshold matches the number of items checked above; changing the item list means
 		// changing this count.
-		if (uspeh == 6) {
+		if (uspeh == 6 && !IsInvoking ("MissionComplect")) {
 			Invoke ("MissionComplect", 2f);
 		}
 	}
@@ -2978,7 +2978,7 @@ public class TaskerController : MonoBehaviour
 			}
 		}
 
-		if (uspeh == 6) {
+		if (uspeh == 6 && !IsInvoking ("MissionComplect")) {
 			Invoke ("MissionComplect", 2f);
 		}
 	}
@@ -3402,7 +3402,7 @@ public class TaskerController : MonoBehaviour
 			}
 		}
 
-		if (uspeh == 6) {
+		if (uspeh == 6 && !IsInvoking ("MissionComplect")) {
 			Invoke ("MissionComplect", 2f);
 		}
 	}
@@ -3891,7 +3891,7 @@ public class TaskerController : MonoBehaviour
 				PlayerPrefs.SetInt ("di5", 0);
 			}
 		}
-		if (uspeh == 6) {
+		if (uspeh == 6 && !IsInvoking ("MissionComplect")) {
 			Invoke ("MissionComplect", 2f);
 		}
 	}
@@ -4362,7 +4362,7 @@ public class TaskerController : MonoBehaviour
 			}
 		}
 		// Five items here, not six, because this costume has four sprites plus the mask.
-		if (uspeh == 5) {
+		if (uspeh == 5 && !IsInvoking ("MissionComplect")) {
 			Invoke ("MissionComplect", 2f);
 		}
 	}
@@ -4897,7 +4897,7 @@ public class TaskerController : MonoBehaviour
 			}
 		}
 		// Five counted items schedule the last MissionComplect, raising numTask to 10.
-		if (uspeh == 5) {
+		if (uspeh == 5 && !IsInvoking ("MissionComplect")) {
 			Invoke ("MissionComplect", 2f);
 		}
 	}

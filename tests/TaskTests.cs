@@ -112,16 +112,18 @@ public class TaskTests
 		Assert.Empty (Engine.Errors);
 	}
 
-	// Job 13: the bunny costume (hat 3, back 7, wing 5, glasses 0 worn; the mask 11 from the picks 2, 0, 0).
+	// Job 13: the bunny costume (hat 3, back 7, wing 5, glasses 0 worn; the mask 11 from the picks 2, 0, 0); issue 23 find 1.
 	[Fact]
 	public void WearingTheFirstCostumeUnpixelatesAndCompletesTheMission ()
 	{
-		Play.Game (("hat", 3), ("back", 7), ("wing", 5), ("glasses", 0), ("colect", 3), ("colectionNum1", 2));
+		Play.Game (("hat", 3), ("back", 7), ("wing", 5), ("glasses", 0), ("neck", 0), ("colect", 3), ("colectionNum1", 2));
 		Assert.Equal (51, Pixelize ());
 		Assert.True (Play.Obj ("LockFly").activeSelf);
 		Assert.False (Play.Obj ("BackBunny").activeSelf);
 
 		Play.Do ("click StartDressUp", "wait 0.6");
+		// Taking the neck off checks the full costume again before the mission completes: it completes once.
+		Play.Do ("press neck0", "move 2 3", "release");
 		Assert.Equal (11, Pref ("mask"));
 		// The task bubble shows the first task's balloon; the page buttons appear.
 		Assert.True (Play.Get<SpriteRenderer> ("TaskAnim").enabled);
@@ -153,6 +155,7 @@ public class TaskTests
 		Play.Do ("click MagazineButton", "wait 1.2");
 		Assert.True (Play.Obj ("MagazineRow6").activeSelf);
 		Play.Do ("wait 2");
+		Assert.Equal (1, Pref ("numTask"));
 		Assert.False (Play.Get<SpriteRenderer> ("TaskAnim").enabled);
 		Assert.Empty (Engine.Errors);
 	}
