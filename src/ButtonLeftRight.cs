@@ -9,6 +9,7 @@ public class ButtonLeftRight : MonoBehaviour {
 	public int LeftRight;
 	private void Start () {
 		recPos = GetComponent<RectTransform> ();
+		posY = recPos.anchoredPosition.y;
 	}
 	/// <summary>
 	/// Once "bActiv" is 1, slides the button to x -32 (LeftRight 0) or 32 (LeftRight 1), then stops

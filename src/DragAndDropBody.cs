@@ -78,6 +78,7 @@ public class DragAndDropBody : MonoBehaviour {
 		// Set on every press, even when no drag starts. OffTask clears it after 1 s, and movement
 		// clears it sooner. A release while it is set counts as a tap.
 		task = true;
+		CancelInvoke("OffTask");
 		Invoke("OffTask",1f);
 		
 	}

@@ -83,6 +83,7 @@ public class DressUp : MonoBehaviour {
 	public void ResetDress(){
 		SecretContentController.inst.nullPewds ();
 		hair.enabled = true;
+		shitDress.enabled = false;
 		// The base eye is hidden while eye dress is worn, so it is shown again before the dress is
 		// hidden.
 		if (numEye != -1) {
@@ -323,13 +324,6 @@ public class DressUp : MonoBehaviour {
 		glassesDressDAD [d].cloudsStart ();
 	}
 	public void BackDressUp(bool egg, int d){
-		// Back item 10 turns the DipperHat content on; any other back item turns it off.
-		if (d ==10) {
-			SecretContentController.inst.DipperHat (true);
-		}
-		else{
-			SecretContentController.inst.DipperHat (false);
-		}
 		for (int c = 0; c<backDress.Length; c++) {
 			backDress[c].enabled=false;		
 		}
@@ -340,6 +334,13 @@ public class DressUp : MonoBehaviour {
 		}
 		else{
 			backDress[d].enabled=true;
+		}
+		// Back item 10 turns the DipperHat content on; any other back item turns it off.
+		if (d ==10) {
+			SecretContentController.inst.DipperHat (true);
+		}
+		else{
+			SecretContentController.inst.DipperHat (false);
 		}
 		numBack = d;
 		PlayerPrefs.SetInt ("back", numBack);

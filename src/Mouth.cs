@@ -238,10 +238,11 @@ public class Mouth : MonoBehaviour {
 				StartCoroutine(OnKakshkaAnim());
 				StartCoroutine(OffMouth());
 				delay	= true;
-				// kaka stops counting at 5; reaching exactly 5 starts the crown reward, which also
-				// saves the count.
+				// kaka stops counting at 5 and each count is saved; reaching exactly 5 starts the
+				// crown reward.
 				if(kaka < 5){
 					kaka++;
+					PlayerPrefs.SetInt("kaka", kaka);
 					if(kaka == 5){
 			//увеличиваем количество какашек для аназачения избранному одевку
 			//запускаем анимацию
@@ -483,8 +484,8 @@ public class Mouth : MonoBehaviour {
 	
 	IEnumerator OnKakshkaAnimSuper () {
 		yield return new WaitForSeconds(1.3f);
-		// cloudsStart runs on every loop pass; the count is saved only here, after the crown
-		// sprites are set.
+		// cloudsStart runs on every loop pass; the count is saved again after the crown sprites
+		// are set.
 		for(int i = 0; i < kakahaKing.Length; i++){
 			dadKaka.cloudsStart();
 			dressForKakaha.sStunDress[i] = kakahaKing[i];

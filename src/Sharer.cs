@@ -28,6 +28,7 @@ public class Sharer : MonoBehaviour
         // buffer.
         yield return new WaitForEndOfFrame();
 
+        Destroy(imageForPosting);
         imageForPosting = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, true);
         imageForPosting.ReadPixels(new Rect(0, 0, Screen.width, Screen.height), 0, 0);
         imageForPosting.Apply();
